@@ -538,7 +538,7 @@ namespace EvneRex
 
             // The size is read once and used for every pass. For example, 256 x 360 gives a
             // 92,160-byte raw buffer and a 276,480-byte 24bpp buffer.
-            SdkHelper.Gingy_Dimension((short)0, &width, &height);
+            SdkHelper.Gingy_Dimension((byte)0, &width, &height);
             SdkHelper.Gingy_StartCap();
             for (k = 0; k < SdkHelper.ENROLL_TIMES; ++k)
             {
