@@ -64,9 +64,9 @@ namespace EvneRex
             // throw before any field is filled.
             txtPersonId.Text = data.Rows[0]["Person_Id"].ToString();
             txtPersonName.Text = data.Rows[0]["Person_Name"].ToString();
-            // The DOB column is turned into text and handed to the picker. It parses under the
-            // current culture, and the save path reads it back the same way.
-            dateTimePicker1.Text = data.Rows[0]["DOB"].ToString();
+            // The DOB column is handed to the picker as its short date, the form the picker
+            // parses under the current culture; the save path reads it back the same way.
+            dateTimePicker1.Text = Convert.ToDateTime(data.Rows[0]["DOB"]).ToShortDateString();
             txtFatherName.Text = data.Rows[0]["Father_Name"].ToString();
             txtMotherName.Text = data.Rows[0]["Mother_Name"].ToString();
             txtAddress.Text = data.Rows[0]["Address"].ToString();
