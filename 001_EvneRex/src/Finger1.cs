@@ -441,11 +441,11 @@ namespace EvneRex
 
         private void GuiUpdate(bool refresh)
         {
-            // This flag is process-wide, not per control. While it is false, WinForms raises no
-            // cross-thread exception when the capture thread sets picFinger1.Image.
+            // This flag is process-wide, not per control, and it stays false: WinForms raises no
+            // cross-thread exception when the capture thread sets picFinger1.Image or handles the
+            // window's events in DoEvents.
             Control.CheckForIllegalCrossThreadCalls = false;
             picFinger1.Image = null;
-            Control.CheckForIllegalCrossThreadCalls = true;
             System.Windows.Forms.Application.DoEvents();
 
         }
@@ -516,8 +516,6 @@ namespace EvneRex
                         Image_Form10 = bitmap;
                         break;
                 }
-
-                Control.CheckForIllegalCrossThreadCalls = true;
             }
             catch (Exception ex)
             {
@@ -591,7 +589,6 @@ namespace EvneRex
             // starts a fresh thread.
             this.m_bCancelCapture = true;
             System.Windows.Forms.Application.DoEvents();
-            Control.CheckForIllegalCrossThreadCalls = true;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
