@@ -36,6 +36,10 @@ namespace EvneRex.Tests
         [TearDown]
         public void RemoveFolder()
         {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                form.Close();
+            }
             Environment.CurrentDirectory = startFolder;
             Directory.Delete(folder, true);
             Finger1.Image_Form1 = Finger1.Image_Form3 = null;
@@ -43,11 +47,13 @@ namespace EvneRex.Tests
 
         /// <summary>
         /// Runs action while a timer, which ticks inside modal loops too, hands every open form to
-        /// onTick. Message boxes are closed and their texts returned.
+        /// onTick. Message boxes are closed and their texts returned. Forms still open after 20
+        /// seconds are closed, so that a broken job fails its test instead of hanging the run.
         /// </summary>
         protected static List<string> Answering(Action action, Action<Form> onTick = null)
         {
             List<string> shown = new List<string>();
+            DateTime deadline = DateTime.Now.AddSeconds(20);
             using (Timer timer = new Timer())
             {
                 timer.Interval = 50;
@@ -55,7 +61,11 @@ namespace EvneRex.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                     {
-                        if (form.GetType().Name == "MessageBoxForm")
+                        if (DateTime.Now > deadline)
+                        {
+                            form.Close();
+                        }
+                        else if (form.GetType().Name == "MessageBoxForm")
                         {
                             shown.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                             form.Close();
