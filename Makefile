@@ -6,7 +6,7 @@ TESTBIN = tests/EvneRex.Tests/bin/$(CONFIG)
 DB = EvneRex.db
 GINGY_FINGER ?= stubs/GingyAPI/finger.pgm
 
-.PHONY: all test run clean
+.PHONY: all test run
 
 all:
 	xbuild /nologo /verbosity:minimal /p:Configuration=$(CONFIG) EvneRex.sln
@@ -20,5 +20,3 @@ run: all
 	test -f $(DB) || sqlite3 $(DB) < 001_EvneRex/schema.sql
 	GINGY_FINGER=$(GINGY_FINGER) mono $(BIN)/EvneRex.exe
 
-clean:
-	rm -rf */bin */obj stubs/*/bin stubs/*/obj tests/*/bin tests/*/obj

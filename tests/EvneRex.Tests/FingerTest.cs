@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -25,7 +26,7 @@ namespace EvneRex.Tests
         /// Opens Finger 3 from an Add form and hands the dialog to onDialog on each timer tick
         /// until it closes; returns the Add form's picture of finger 3 and the messages shown.
         /// </summary>
-        private static Image OpenFinger3(Func<Finger1, bool> onDialog, out System.Collections.Generic.List<string> messages)
+        private static Image OpenFinger3(Func<Finger1, bool> onDialog, out List<string> messages)
         {
             using (Add add = new Add())
             {
@@ -84,7 +85,7 @@ namespace EvneRex.Tests
             Environment.SetEnvironmentVariable("GINGY_FINGER", Path.GetFullPath("finger.pgm"));
             string status = null;
             Image captured = null;
-            System.Collections.Generic.List<string> messages;
+            List<string> messages;
             Image shown = OpenFinger3(delegate (Finger1 dialog)
             {
                 Thread capture = (Thread)typeof(Finger1).GetField("m_CaptureWithPDThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
@@ -111,7 +112,7 @@ namespace EvneRex.Tests
         {
             Environment.SetEnvironmentVariable("GINGY_FINGER", Path.GetFullPath("missing.pgm"));
             string status = null;
-            System.Collections.Generic.List<string> messages;
+            List<string> messages;
             OpenFinger3(delegate (Finger1 dialog)
             {
                 status = Control<StatusBar>(dialog, "statusBar2").Text;
@@ -130,7 +131,7 @@ namespace EvneRex.Tests
             new LK().InsertLK("ABC-123", "XYZ-890");
             Environment.SetEnvironmentVariable("ZKFP_SENSOR_SN", "SN-0001");
             string status = null;
-            System.Collections.Generic.List<string> messages;
+            List<string> messages;
             OpenFinger3(delegate (Finger1 dialog)
             {
                 if (status == null)

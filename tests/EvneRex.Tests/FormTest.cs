@@ -16,7 +16,7 @@ namespace EvneRex.Tests
     public abstract class FormTest
     {
         private string startFolder;
-        protected string folder;
+        private string folder;
 
         [SetUp]
         public void FreshDatabase()
