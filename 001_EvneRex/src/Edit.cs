@@ -269,8 +269,8 @@ namespace EvneRex
         private void btnEdit_Click(object sender, EventArgs e)
         {
             UpdateEmployee_Details();
-            // UpdateEmployee_Details reads the static slots to build the byte arrays, so clearing
-            // them has to come after it, never before.
+            // UpdateEmployee_Details saves what the picture boxes show, which stay filled when the
+            // slots are cleared here, so a refused or repeated save keeps every finger.
             RefreshFingerImage();
         }
 
@@ -300,17 +300,17 @@ namespace EvneRex
                 string address = ((txtAddress.Text.Trim() == "") ? " " : txtAddress.Text.Trim());
 
                 DataTable data = objMain.SelectEmp(Id);
-                // An empty array is sent when a slot is null. A finger with no image therefore
-                // round-trips as zero bytes, and FillEmployee's length check skips it on the next
-                // load.
+                // An empty array is sent when a finger's box shows no image. A finger with no
+                // image therefore round-trips as zero bytes, and FillEmployee's length check skips
+                // it on the next load.
                 byte[] photo_aray1 = new byte[0];
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    // Slots filled by FillEmployee are re-encoded here too, so unchanged fingers
+                    // Fingers loaded by FillEmployee are re-encoded here too, so unchanged fingers
                     // are also written back, converted to BMP.
-                    if (Finger1.Image_Form1 != null)
+                    if (picFinger1.Image != null)
                     {
-                        Finger1.Image_Form1.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                        picFinger1.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                         ms.Close();
                         // MemoryStream.ToArray still returns the buffer after Close, and the using
                         // block's Dispose after Close does nothing more.
@@ -321,9 +321,9 @@ namespace EvneRex
                 byte[] photo_aray2 = new byte[0];
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    if (Finger1.Image_Form2 != null)
+                    if (picFinger2.Image != null)
                     {
-                        Finger1.Image_Form2.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                        picFinger2.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                         ms.Close();
                         photo_aray2 = ms.ToArray();
                     }
@@ -332,9 +332,9 @@ namespace EvneRex
                 byte[] photo_aray3 = new byte[0];
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    if (Finger1.Image_Form3 != null)
+                    if (picFinger3.Image != null)
                     {
-                        Finger1.Image_Form3.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                        picFinger3.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                         ms.Close();
                         photo_aray3 = ms.ToArray();
                     }
@@ -343,9 +343,9 @@ namespace EvneRex
                 byte[] photo_aray4 = new byte[0];
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    if (Finger1.Image_Form4 != null)
+                    if (picFinger4.Image != null)
                     {
-                        Finger1.Image_Form4.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                        picFinger4.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                         ms.Close();
                         photo_aray4 = ms.ToArray();
                     }
@@ -354,9 +354,9 @@ namespace EvneRex
                 byte[] photo_aray5 = new byte[0];
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    if (Finger1.Image_Form5 != null)
+                    if (picFinger5.Image != null)
                     {
-                        Finger1.Image_Form5.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                        picFinger5.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                         ms.Close();
                         photo_aray5 = ms.ToArray();
                     }
@@ -365,9 +365,9 @@ namespace EvneRex
                 byte[] photo_aray6 = new byte[0];
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    if (Finger1.Image_Form6 != null)
+                    if (picFinger6.Image != null)
                     {
-                        Finger1.Image_Form6.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                        picFinger6.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                         ms.Close();
                         photo_aray6 = ms.ToArray();
                     }
@@ -377,9 +377,9 @@ namespace EvneRex
                 byte[] photo_aray7 = new byte[0];
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    if (Finger1.Image_Form7 != null)
+                    if (picFinger7.Image != null)
                     {
-                        Finger1.Image_Form7.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                        picFinger7.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                         ms.Close();
                         photo_aray7 = ms.ToArray();
                     }
@@ -388,9 +388,9 @@ namespace EvneRex
                 byte[] photo_aray8 = new byte[0];
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    if (Finger1.Image_Form8 != null)
+                    if (picFinger8.Image != null)
                     {
-                        Finger1.Image_Form8.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                        picFinger8.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                         ms.Close();
                         photo_aray8 = ms.ToArray();
                     }
@@ -399,9 +399,9 @@ namespace EvneRex
                 byte[] photo_aray9 = new byte[0];
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    if (Finger1.Image_Form9 != null)
+                    if (picFinger9.Image != null)
                     {
-                        Finger1.Image_Form9.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                        picFinger9.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                         ms.Close();
                         photo_aray9 = ms.ToArray();
                     }
@@ -410,9 +410,9 @@ namespace EvneRex
                 byte[] photo_aray10 = new byte[0];
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    if (Finger1.Image_Form10 != null)
+                    if (picFinger10.Image != null)
                     {
-                        Finger1.Image_Form10.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                        picFinger10.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
                         ms.Close();
                         photo_aray10 = ms.ToArray();
                     }

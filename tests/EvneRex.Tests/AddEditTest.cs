@@ -101,7 +101,8 @@ namespace EvneRex.Tests
 
                 Control<TextBox>(edit, "txtPersonName").Text = "Ravi K";
                 dob.Value = new DateTime(1991, 1, 2);
-                Assert.AreEqual(new[] { UserMessege.msgUpdate }, Answering(Control<Button>(edit, "btnEdit").PerformClick));
+                Button save = Control<Button>(edit, "btnEdit");
+                Assert.AreEqual(new[] { UserMessege.msgUpdate, UserMessege.msgUpdate }, Answering(delegate { save.PerformClick(); save.PerformClick(); }));
             }
             DataRow row = new Main().SelectEmp("7").Rows[0];
             Assert.AreEqual("Ravi K", row["Person_Name"]);
@@ -110,16 +111,19 @@ namespace EvneRex.Tests
         }
 
         [Test]
-        public void EditRefusesAnEmptyName()
+        public void EditRefusesAnEmptyNameAndKeepsTheFingersForTheNextSave()
         {
-            Store("7", "Ravi", new byte[0]);
+            Store("7", "Ravi", Bmp(Picture(4, 3, Color.Green)));
             using (Edit edit = new Edit("7"))
             {
                 edit.Show();
                 Control<TextBox>(edit, "txtPersonName").Text = " ";
                 Assert.AreEqual(new[] { UserMessege.reqEmpName }, Answering(Control<Button>(edit, "btnEdit").PerformClick));
+                Assert.AreEqual("Ravi", new Main().SelectEmp("7").Rows[0]["Person_Name"]);
+                Control<TextBox>(edit, "txtPersonName").Text = "Ravi K";
+                Assert.AreEqual(new[] { UserMessege.msgUpdate }, Answering(Control<Button>(edit, "btnEdit").PerformClick));
             }
-            Assert.AreEqual("Ravi", new Main().SelectEmp("7").Rows[0]["Person_Name"]);
+            Assert.AreEqual(Color.Green.ToArgb(), Stored(new Main().SelectEmp("7").Rows[0], "finger_Image1").GetPixel(1, 1).ToArgb());
         }
     }
 }
