@@ -602,6 +602,13 @@ namespace EvneRex
 
             String fg = "fingerprint";
 
+            // A running capture is ended first, so it no longer replaces the slot or calls the SDK.
+            m_bCancelCapture = true;
+            if (m_CaptureWithPDThread != null)
+            {
+                m_CaptureWithPDThread.Join();
+            }
+
             int openRet = SdkHelper.Gingy_Open(1);
 
             // A FingerNo outside 1 to 10 leaves the base name as plain "fingerprint".
@@ -1141,6 +1148,12 @@ namespace EvneRex
             EDSensorNum.Text = "";
             EDSensorSN.Text = "";
             MyConnection = -1;
+            // The running capture is ended first, so the next Connect starts a new one.
+            m_bCancelCapture = true;
+            if (m_CaptureWithPDThread != null)
+            {
+                m_CaptureWithPDThread.Join();
+            }
             // Capture and enrolment are ended before the device is closed, the same order the
             // capture thread uses.
             SdkHelper.Gingy_EndCap();
@@ -1164,6 +1177,11 @@ namespace EvneRex
             EDSensorNum.Text = "";
             EDSensorSN.Text = "";
             MyConnection = -1;
+            m_bCancelCapture = true;
+            if (m_CaptureWithPDThread != null)
+            {
+                m_CaptureWithPDThread.Join();
+            }
             SdkHelper.Gingy_EndCap();
             SdkHelper.Gingy_EndEnroll();
             SdkHelper.Gingy_Close();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -49,6 +50,25 @@ namespace EvneRex.Tests
             }
         }
 
+        /// <summary>
+        /// Puts a picture of width x height grey values on the GingyAPI sensor.
+        /// </summary>
+        private static void PutFinger(int width, int height, byte[] grey)
+        {
+            using (FileStream pgm = File.Create("finger.pgm"))
+            {
+                byte[] header = System.Text.Encoding.ASCII.GetBytes("P5\n# test\n" + width + " " + height + "\n255\n");
+                pgm.Write(header, 0, header.Length);
+                pgm.Write(grey, 0, grey.Length);
+            }
+            Environment.SetEnvironmentVariable("GINGY_FINGER", Path.GetFullPath("finger.pgm"));
+        }
+
+        private static Thread Capture(Finger1 dialog)
+        {
+            return (Thread)typeof(Finger1).GetField("m_CaptureWithPDThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+        }
+
         private static void Press(Finger1 dialog, string button)
         {
             dialog.BeginInvoke((MethodInvoker)Control<Button>(dialog, button).PerformClick);
@@ -73,22 +93,13 @@ namespace EvneRex.Tests
         public void TheDialogCapturesTheFingerAndSavesItAsBmpIntoTheSlot()
         {
             byte[,] grey = { { 0, 40, 80, 120 }, { 160, 200, 240, 255 }, { 10, 20, 30, 50 } };
-            using (FileStream pgm = File.Create("finger.pgm"))
-            {
-                byte[] header = System.Text.Encoding.ASCII.GetBytes("P5\n# test\n4 3\n255\n");
-                pgm.Write(header, 0, header.Length);
-                foreach (byte v in grey)
-                {
-                    pgm.WriteByte(v);
-                }
-            }
-            Environment.SetEnvironmentVariable("GINGY_FINGER", Path.GetFullPath("finger.pgm"));
+            PutFinger(4, 3, grey.Cast<byte>().ToArray());
             string status = null;
             Image captured = null;
             List<string> messages;
             Image shown = OpenFinger3(delegate (Finger1 dialog)
             {
-                Thread capture = (Thread)typeof(Finger1).GetField("m_CaptureWithPDThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                Thread capture = Capture(dialog);
                 if (capture == null || capture.IsAlive)
                 {
                     return false;
@@ -104,6 +115,38 @@ namespace EvneRex.Tests
             AssertPixels(grey, captured);
             Assert.IsTrue(File.Exists("FingerImages\\7\\fingerprint3.bmp"));
             AssertPixels(grey, Finger1.Image_Form3);
+            Assert.AreSame(Finger1.Image_Form3, shown);
+        }
+
+        [Test]
+        public void DisconnectEndsTheCaptureConnectStartsAnotherAndCloseEndsThat()
+        {
+            PutFinger(1024, 1024, new byte[1024 * 1024]);
+            Thread first = null, second = null;
+            List<string> messages;
+            Image shown = OpenFinger3(delegate (Finger1 dialog)
+            {
+                if (first == null)
+                {
+                    first = Capture(dialog);
+                    if (first == null || !first.IsAlive)
+                    {
+                        first = null;
+                        return false;
+                    }
+                    Press(dialog, "btnDisconnect");
+                    Press(dialog, "btnInit");
+                    return false;
+                }
+                second = Capture(dialog);
+                Press(dialog, "btClose");
+                return true;
+            }, out messages);
+
+            Assert.IsEmpty(messages);
+            Assert.IsFalse(first.IsAlive);
+            Assert.AreNotSame(first, second, "Connect starts a new capture");
+            Assert.IsFalse(second.IsAlive, "closing the dialog ends its capture");
             Assert.AreSame(Finger1.Image_Form3, shown);
         }
 
