@@ -442,10 +442,10 @@ namespace EvneRex
         private void GuiUpdate(bool refresh)
         {
             // This flag is process-wide, not per control, and it stays false: WinForms raises no
-            // cross-thread exception when the capture thread sets picFinger1.Image or handles the
-            // window's events in DoEvents.
+            // cross-thread exception when the capture thread handles the window's events in
+            // DoEvents. The preview itself is only changed on the window's own thread.
             Control.CheckForIllegalCrossThreadCalls = false;
-            picFinger1.Image = null;
+            picFinger1.BeginInvoke((MethodInvoker)delegate { picFinger1.Image = null; });
             System.Windows.Forms.Application.DoEvents();
 
         }
@@ -481,8 +481,18 @@ namespace EvneRex
                 System.Runtime.InteropServices.Marshal.Copy(image, 0, data.Scan0, image.Length);
                 bitmap.UnlockBits(data);
                 // The preview and the static slot for this finger share one Bitmap object. A
-                // FingerNo outside 1 to 10 only updates the preview.
-                picFinger1.Image = bitmap;
+                // FingerNo outside 1 to 10 only updates the preview. The preview is set on the
+                // window's own thread, which disposes the frame it replaces: no slot holds that
+                // frame any more.
+                picFinger1.BeginInvoke((MethodInvoker)delegate
+                {
+                    System.Drawing.Image previous = picFinger1.Image;
+                    picFinger1.Image = bitmap;
+                    if (previous != null)
+                    {
+                        previous.Dispose();
+                    }
+                });
                 switch (FingerNo)
                 {
                     case 1:
