@@ -994,45 +994,49 @@ namespace EvneRex
         private void AxZKFPEngX1_OnImageReceived(object sender, AxZKFPEngXControl.IZKFPEngXEvents_OnImageReceivedEvent e)
         {
 
-            System.Drawing.Graphics g = picFinger1.CreateGraphics();
-            System.IntPtr dc1 = g.GetHdc();
-            // This draws straight onto the picture box's device context. The drawing is not stored
-            // in picFinger1.Image, so the next repaint of the box erases it.
-            AxZKFPEngX1.PrintImageAt(dc1.ToInt32(), 0, 0, picFinger1.Width, picFinger1.Height);
+            // The engine prints its image into a bitmap of the picture box's size, which the
+            // preview and the slot for this finger then share.
+            System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(picFinger1.Width, picFinger1.Height);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
+            {
+                System.IntPtr dc1 = g.GetHdc();
+                AxZKFPEngX1.PrintImageAt(dc1.ToInt32(), 0, 0, picFinger1.Width, picFinger1.Height);
+                g.ReleaseHdc(dc1);
+            }
+            picFinger1.Image = bitmap;
             switch (FingerNo)
             {
                 case 1:
-                    Image_Form1 = System.Drawing.Image.FromFile("g");
+                    Image_Form1 = bitmap;
                     break;
                 case 2:
-                    Image_Form2 = System.Drawing.Image.FromFile("g");
+                    Image_Form2 = bitmap;
                     break;
                 case 3:
-                    Image_Form3 = System.Drawing.Image.FromFile("g");
+                    Image_Form3 = bitmap;
                     break;
                 case 4:
-                    Image_Form4 = System.Drawing.Image.FromFile("g");
+                    Image_Form4 = bitmap;
                     break;
                 case 5:
-                    Image_Form5 = System.Drawing.Image.FromFile("g");
+                    Image_Form5 = bitmap;
                     break;
                 case 6:
-                    Image_Form6 = System.Drawing.Image.FromFile("g");
+                    Image_Form6 = bitmap;
                     break;
                 case 7:
-                    Image_Form7 = System.Drawing.Image.FromFile("g");
+                    Image_Form7 = bitmap;
                     break;
                 case 8:
-                    Image_Form8 = System.Drawing.Image.FromFile("g");
+                    Image_Form8 = bitmap;
                     break;
                 case 9:
-                    Image_Form9 = System.Drawing.Image.FromFile("g");
+                    Image_Form9 = bitmap;
                     break;
                 case 10:
-                    Image_Form10 = System.Drawing.Image.FromFile("g");
+                    Image_Form10 = bitmap;
                     break;
             }
-            g.Dispose();
         }
 
         private void AxZKFPEngX1_OnEnroll(object sender, AxZKFPEngXControl.IZKFPEngXEvents_OnEnrollEvent e)

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using AxZKFPEngXControl;
 using NUnit.Framework;
 
 namespace EvneRex.Tests
@@ -147,6 +148,32 @@ namespace EvneRex.Tests
             Assert.IsFalse(first.IsAlive);
             Assert.AreNotSame(first, second, "Connect starts a new capture");
             Assert.IsFalse(second.IsAlive, "closing the dialog ends its capture");
+            Assert.AreSame(Finger1.Image_Form3, shown);
+        }
+
+        [Test]
+        public void AnImageFromTheSecondSensorFillsTheSlot()
+        {
+            Exception error = null;
+            List<string> messages;
+            Image shown = OpenFinger3(delegate (Finger1 dialog)
+            {
+                AxZKFPEngX engine = Control<AxZKFPEngX>(dialog, "AxZKFPEngX1");
+                Delegate received = (Delegate)typeof(AxZKFPEngX).GetField("OnImageReceived", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(engine);
+                try
+                {
+                    received.DynamicInvoke(engine, new IZKFPEngXEvents_OnImageReceivedEvent());
+                }
+                catch (TargetInvocationException e)
+                {
+                    error = e.InnerException;
+                }
+                Press(dialog, "btClose");
+                return true;
+            }, out messages);
+
+            Assert.IsNull(error);
+            Assert.IsNotNull(Finger1.Image_Form3);
             Assert.AreSame(Finger1.Image_Form3, shown);
         }
 
