@@ -343,6 +343,7 @@ namespace EvneRex
             // ten handlers follows the same pattern with its own number.
             Finger1 frmFinger1 = new Finger1(1, txtPersonIdValue);
             frmFinger1.ShowDialog();
+            frmFinger1.Dispose();
             picFinger1.Refresh();
             // If the scan dialog was closed without a capture, the slot keeps its previous value,
             // which may be null.
@@ -360,6 +361,7 @@ namespace EvneRex
             }
             Finger1 frmFinger2 = new Finger1(2, txtPersonIdValue);
             frmFinger2.ShowDialog();
+            frmFinger2.Dispose();
             picFinger2.Refresh();
             // Slot 2 is read from Image_Form2, matching the number passed above.
             picFinger2.Image = Finger1.Image_Form2;
@@ -377,6 +379,7 @@ namespace EvneRex
             }
             Finger1 frmFinger3 = new Finger1(3, txtPersonIdValue);
             frmFinger3.ShowDialog();
+            frmFinger3.Dispose();
             picFinger3.Refresh();
             picFinger3.Image = Finger1.Image_Form3;
         }
@@ -394,6 +397,7 @@ namespace EvneRex
 
             Finger1 frmFinger4 = new Finger1(4, txtPersonIdValue);
             frmFinger4.ShowDialog();
+            frmFinger4.Dispose();
             picFinger4.Refresh();
             picFinger4.Image = Finger1.Image_Form4;
         }
@@ -412,6 +416,7 @@ namespace EvneRex
 
             Finger1 frmFinger5 = new Finger1(5, txtPersonIdValue);
             frmFinger5.ShowDialog();
+            frmFinger5.Dispose();
             picFinger5.Refresh();
             picFinger5.Image = Finger1.Image_Form5;
         }
@@ -430,6 +435,7 @@ namespace EvneRex
 
             Finger1 frmFinger6 = new Finger1(6, txtPersonIdValue);
             frmFinger6.ShowDialog();
+            frmFinger6.Dispose();
             picFinger6.Refresh();
             picFinger6.Image = Finger1.Image_Form6;
 
@@ -448,6 +454,7 @@ namespace EvneRex
 
             Finger1 frmFinger7 = new Finger1(7, txtPersonIdValue);
             frmFinger7.ShowDialog();
+            frmFinger7.Dispose();
             picFinger7.Refresh();
             picFinger7.Image = Finger1.Image_Form7;
         }
@@ -465,6 +472,7 @@ namespace EvneRex
 
             Finger1 frmFinger8 = new Finger1(8, txtPersonIdValue);
             frmFinger8.ShowDialog();
+            frmFinger8.Dispose();
             picFinger8.Refresh();
             picFinger8.Image = Finger1.Image_Form8;
         }
@@ -483,6 +491,7 @@ namespace EvneRex
 
             Finger1 frmFinger9 = new Finger1(9, txtPersonIdValue);
             frmFinger9.ShowDialog();
+            frmFinger9.Dispose();
             picFinger9.Refresh();
             picFinger9.Image = Finger1.Image_Form9;
         }
@@ -499,6 +508,7 @@ namespace EvneRex
             }
             Finger1 frmFinger9 = new Finger1(10, txtPersonIdValue);
             frmFinger9.ShowDialog();
+            frmFinger9.Dispose();
             picFinger10.Refresh();
             // Slot 10 pairs with Image_Form10, even though the local variable is named frmFinger9.
             picFinger10.Image = Finger1.Image_Form10;
@@ -521,8 +531,14 @@ namespace EvneRex
             // An empty FileName leaves the current photo in place.
             if (path != null && path != "")
             {
-                // Image.FromFile keeps the file open for as long as the image is alive.
+                // Image.FromFile keeps the file open for as long as the image is alive, so the
+                // image replaced here is disposed.
+                System.Drawing.Image previous = picPhoto.Image;
                 picPhoto.Image = System.Drawing.Image.FromFile(path);
+                if (previous != null)
+                {
+                    previous.Dispose();
+                }
             }
         }
         /// <summary>

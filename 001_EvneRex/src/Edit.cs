@@ -460,6 +460,7 @@ namespace EvneRex
                 return;
             Finger1 finger1 = new Finger1(1, PersonId);
             finger1.ShowDialog();
+            finger1.Dispose();
             picFinger1.Refresh();
             // Whatever Finger1.Image_Form1 holds once the modal dialog closes is shown. If the
             // slot is null the box goes blank, and that finger then saves as zero bytes.
@@ -473,6 +474,7 @@ namespace EvneRex
                 return;
             Finger1 finger2 = new Finger1(2, PersonId);
             finger2.ShowDialog();
+            finger2.Dispose();
      
             picFinger2.Refresh();
             this.picFinger2.Image = Finger1.Image_Form2;
@@ -485,6 +487,7 @@ namespace EvneRex
                 return;
             Finger1 finger3 = new Finger1(3, PersonId);
             finger3.ShowDialog();
+            finger3.Dispose();
             picFinger3.Refresh();
             this.picFinger3.Image = Finger1.Image_Form3;
         }
@@ -496,6 +499,7 @@ namespace EvneRex
                 return;
             Finger1 finger4 = new Finger1(4, PersonId);
             finger4.ShowDialog();
+            finger4.Dispose();
             picFinger4.Refresh();
             this.picFinger4.Image = Finger1.Image_Form4;
         }
@@ -507,6 +511,7 @@ namespace EvneRex
                 return;
             Finger1 finger5 = new Finger1(5, PersonId);
             finger5.ShowDialog();
+            finger5.Dispose();
             picFinger5.Refresh();
             this.picFinger5.Image = Finger1.Image_Form5;
         }
@@ -518,6 +523,7 @@ namespace EvneRex
                 return;
             Finger1 finger6 = new Finger1(6, PersonId);
             finger6.ShowDialog();
+            finger6.Dispose();
             picFinger6.Refresh();
             this.picFinger6.Image = Finger1.Image_Form6;
         }
@@ -529,6 +535,7 @@ namespace EvneRex
                 return;
             Finger1 finger7 = new Finger1(7, PersonId);
             finger7.ShowDialog();
+            finger7.Dispose();
             picFinger7.Refresh();
             this.picFinger7.Image = Finger1.Image_Form7;
         }
@@ -540,6 +547,7 @@ namespace EvneRex
                 return;
             Finger1 finger8 = new Finger1(8, PersonId);
             finger8.ShowDialog();
+            finger8.Dispose();
             picFinger8.Refresh();
             this.picFinger8.Image = Finger1.Image_Form8;
         }
@@ -551,6 +559,7 @@ namespace EvneRex
                 return;
             Finger1 finger9 = new Finger1(9, PersonId);
             finger9.ShowDialog();
+            finger9.Dispose();
             picFinger9.Refresh();
             this.picFinger9.Image = Finger1.Image_Form9;
         }
@@ -562,6 +571,7 @@ namespace EvneRex
                 return;
             Finger1 finger10 = new Finger1(10, PersonId);
             finger10.ShowDialog();
+            finger10.Dispose();
             picFinger10.Refresh();
             this.picFinger10.Image = Finger1.Image_Form10;
         }
@@ -574,9 +584,14 @@ namespace EvneRex
             // An empty FileName means no file is loaded and the current photo stays.
             if (strfilename != null && strfilename != "")
             {
-                // Image.FromFile keeps the file locked until the image is disposed, and the image
-                // replaced here is not disposed.
+                // Image.FromFile keeps the file locked until the image is disposed, so the image
+                // replaced here is disposed.
+                Image previous = picPhoto.Image;
                 picPhoto.Image = Image.FromFile(strfilename);
+                if (previous != null)
+                {
+                    previous.Dispose();
+                }
             }
         }
         /// <summary>
