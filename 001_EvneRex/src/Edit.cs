@@ -294,9 +294,7 @@ namespace EvneRex
              // matching the one used to display it.
              DateTime dob=Convert.ToDateTime(dateTimePicker1.Text.ToString());
                 string father = ((txtFatherName.Text.Trim() == "") ? " " : txtFatherName.Text.Trim());
-                // The emptiness test here runs on the untrimmed text, so a whitespace-only value
-                // is not replaced by a space and is saved as an empty string after Trim.
-                string mother = ((txtMotherName.Text == "") ? " " : txtMotherName.Text.Trim());
+                string mother = ((txtMotherName.Text.Trim() == "") ? " " : txtMotherName.Text.Trim());
                 string address = ((txtAddress.Text.Trim() == "") ? " " : txtAddress.Text.Trim());
 
                 DataTable data = objMain.SelectEmp(Id);
