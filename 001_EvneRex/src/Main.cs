@@ -56,16 +56,22 @@ namespace EvneRex
         /// </summary>
         public int IsPerson_Exists(String PersonId)
         {
-            ASConnect();
-            string sqlQuery = @"SELECT count(*) FROM  employee_Details where Person_Id = PersonId ";
-            AScmd = new OleDbCommand(sqlQuery, ASconn);
-            // OLE DB matches parameters by position, not by name, so the name given here does not
-            // have to match the text of the query.
-            OleDbParameter personId = new OleDbParameter("PersonId", PersonId);
-            AScmd.Parameters.Add(personId);
-            Int32 count = Convert.ToInt32(AScmd.ExecuteScalar());
-            ASDisConnect();
-            return count;
+            try
+            {
+                ASConnect();
+                string sqlQuery = @"SELECT count(*) FROM  employee_Details where Person_Id = PersonId ";
+                AScmd = new OleDbCommand(sqlQuery, ASconn);
+                // OLE DB matches parameters by position, not by name, so the name given here does not
+                // have to match the text of the query.
+                OleDbParameter personId = new OleDbParameter("PersonId", PersonId);
+                AScmd.Parameters.Add(personId);
+                Int32 count = Convert.ToInt32(AScmd.ExecuteScalar());
+                return count;
+            }
+            finally
+            {
+                ASDisConnect();
+            }
 
         }
 
