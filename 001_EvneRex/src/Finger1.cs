@@ -841,7 +841,7 @@ namespace EvneRex
                     return sPath;
                 }
 
-                for (int i = 0; i < Files.Length - 1; i++)
+                for (int i = 0; i < Files.Length; i++)
                 {
                     spath = System.Convert.ToString(Files[i]);
                     a = spath.Split('.');
@@ -896,7 +896,7 @@ namespace EvneRex
                     return sPath;
                 }
 
-                for (int i = 0; i < Files.Length - 1; i++)
+                for (int i = 0; i < Files.Length; i++)
                 {
                     spath = System.Convert.ToString(Files[i]);
                     a = spath.Split('.');
