@@ -119,14 +119,17 @@ namespace EvneRex.Tests
             Assert.AreSame(Finger1.Image_Form3, shown);
         }
 
-        [Test]
-        public void DisconnectEndsTheCaptureConnectStartsAnotherAndCloseEndsThat()
+        [TestCase("btClose")]
+        [TestCase("btnSave")]
+        public void DisconnectEndsTheCaptureConnectStartsAnotherAndClosingEndsThat(string closing)
         {
             PutFinger(1024, 1024, new byte[1024 * 1024]);
             Thread first = null, second = null;
             List<string> messages;
             Image shown = OpenFinger3(delegate (Finger1 dialog)
             {
+                // Each button is pressed once the one before has been handled.
+                bool connectEnabled = Control<Button>(dialog, "btnInit").Enabled;
                 if (first == null)
                 {
                     first = Capture(dialog);
@@ -136,12 +139,19 @@ namespace EvneRex.Tests
                         return false;
                     }
                     Press(dialog, "btnDisconnect");
-                    Press(dialog, "btnInit");
-                    return false;
                 }
-                second = Capture(dialog);
-                Press(dialog, "btClose");
-                return true;
+                else if (second == null && connectEnabled)
+                {
+                    second = first;
+                    Press(dialog, "btnInit");
+                }
+                else if (second == first && !connectEnabled)
+                {
+                    second = Capture(dialog);
+                    Press(dialog, closing);
+                    return true;
+                }
+                return false;
             }, out messages);
 
             Assert.IsEmpty(messages);
