@@ -613,11 +613,7 @@ namespace EvneRex
             String fg = "fingerprint";
 
             // A running capture is ended first, so it no longer replaces the slot or calls the SDK.
-            m_bCancelCapture = true;
-            if (m_CaptureWithPDThread != null)
-            {
-                m_CaptureWithPDThread.Join();
-            }
+            EndCapture();
 
             int openRet = SdkHelper.Gingy_Open(1);
 
@@ -1155,6 +1151,19 @@ namespace EvneRex
             }
         }
 
+        /// <summary>
+        /// Sets the cancel flag and waits for a running capture thread to see it and end. The
+        /// thread only posts to the window, so this wait on the window's thread can't deadlock.
+        /// </summary>
+        private void EndCapture()
+        {
+            m_bCancelCapture = true;
+            if (m_CaptureWithPDThread != null)
+            {
+                m_CaptureWithPDThread.Join();
+            }
+        }
+
         private void btnDisconnect_Click(object sender, EventArgs e)
         {
             statusBar2.Text = "Sensor DisConnected";
@@ -1163,11 +1172,7 @@ namespace EvneRex
             EDSensorSN.Text = "";
             MyConnection = -1;
             // The running capture is ended first, so the next Connect starts a new one.
-            m_bCancelCapture = true;
-            if (m_CaptureWithPDThread != null)
-            {
-                m_CaptureWithPDThread.Join();
-            }
+            EndCapture();
             // Capture and enrolment are ended before the device is closed, the same order the
             // capture thread uses.
             SdkHelper.Gingy_EndCap();
@@ -1191,11 +1196,7 @@ namespace EvneRex
             EDSensorNum.Text = "";
             EDSensorSN.Text = "";
             MyConnection = -1;
-            m_bCancelCapture = true;
-            if (m_CaptureWithPDThread != null)
-            {
-                m_CaptureWithPDThread.Join();
-            }
+            EndCapture();
             SdkHelper.Gingy_EndCap();
             SdkHelper.Gingy_EndEnroll();
             SdkHelper.Gingy_Close();
