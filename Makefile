@@ -1,7 +1,7 @@
 # make: builds everything; make test: builds and runs the tests; make run: builds, creates the
 # database when it is missing and starts the program (it needs a display).
 CONFIG = Debug
-BIN = 001_EvneRex/bin/$(CONFIG)
+BIN = EvneRex/bin/$(CONFIG)
 TESTBIN = tests/EvneRex.Tests/bin/$(CONFIG)
 DB = EvneRex.db
 GINGY_FINGER ?= stubs/GingyAPI/finger.pgm
@@ -17,6 +17,6 @@ test: all
 	cd $(TESTBIN) && xvfb-run -a nunit-console -nologo -noshadow EvneRex.Tests.dll
 
 run: all
-	test -f $(DB) || sqlite3 $(DB) < 001_EvneRex/schema.sql
+	test -f $(DB) || sqlite3 $(DB) < EvneRex/schema.sql
 	GINGY_FINGER=$(GINGY_FINGER) mono $(BIN)/EvneRex.exe
 
