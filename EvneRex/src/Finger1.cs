@@ -603,9 +603,7 @@ namespace EvneRex
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            string MyDir, DirName, p;
-            p = System.IO.Directory.GetCurrentDirectory();
-            DirName = Environment.CurrentDirectory;
+            string MyDir;
 
             //point FingerImage folder for saving image
             MyDir = "FingerImages";
@@ -615,7 +613,7 @@ namespace EvneRex
             // A running capture is ended first, so it no longer replaces the slot or calls the SDK.
             EndCapture();
 
-            int openRet = SdkHelper.Gingy_Open(1);
+            SdkHelper.Gingy_Open(1);
 
             // A FingerNo outside 1 to 10 leaves the base name as plain "fingerprint".
             switch (FingerNo)
@@ -702,7 +700,6 @@ namespace EvneRex
             }
             //Code For Stop File Overwrite Start Here              
             string P1 = MyDir + "\\" + ImgName + ".jpg";
-            string Ver1 = GetPath1(MyDir, ImgName);
             if (System.IO.File.Exists(P1) == true)
             {
                 // For example, when fingerprint3.jpg exists and fingerprint3-2.jpg is among the
@@ -766,7 +763,6 @@ namespace EvneRex
             }
             //Code For Stop File Overwrite Start Here              
             string P1 = MyDir + "\\" + ImgName + ".bmp";
-            string Ver1 = GetPath(MyDir, ImgName);
             if (System.IO.File.Exists(P1) == true)
             {
                 P1 = GetPath(MyDir, ImgName) + ".bmp";
@@ -859,7 +855,7 @@ namespace EvneRex
                     }
                 }
 
-                sPath = sPath + "-" + System.Convert.ToInt32(R);
+                sPath = sPath + "-" + R;
                 return sPath;
 
             }
@@ -914,7 +910,7 @@ namespace EvneRex
                     }
                 }
 
-                sPath = sPath + "-" + System.Convert.ToInt32(R);
+                sPath = sPath + "-" + R;
                 return sPath;
 
             }
@@ -973,7 +969,7 @@ namespace EvneRex
                 m_bCancelCapture = !m_bCancelCapture;
                 if (!m_bCancelCapture)
                 {
-                    m_CaptureWithPDThread = new System.Threading.Thread((System.Threading.ThreadStart)EnrollWithThreadFuction); m_CaptureWithPDThread.Name = "EnrollWithThreadFuction"; m_CaptureWithPDThread.Start();
+                    m_CaptureWithPDThread = new System.Threading.Thread(EnrollWithThreadFuction); m_CaptureWithPDThread.Name = "EnrollWithThreadFuction"; m_CaptureWithPDThread.Start();
                 }
             }
             // The fields are cleared only when -19 comes together with a null SensorSN.
@@ -1102,7 +1098,7 @@ namespace EvneRex
 
                 if (!m_bCancelCapture)
                 {
-                    m_CaptureWithPDThread = new System.Threading.Thread((System.Threading.ThreadStart)EnrollWithThreadFuction); m_CaptureWithPDThread.Name = "EnrollWithThreadFuction"; m_CaptureWithPDThread.Start();
+                    m_CaptureWithPDThread = new System.Threading.Thread(EnrollWithThreadFuction); m_CaptureWithPDThread.Name = "EnrollWithThreadFuction"; m_CaptureWithPDThread.Start();
                 }
             }
             if (openRet == -19 && AxZKFPEngX1.SensorSN == null)
