@@ -546,7 +546,7 @@ namespace EvneRex
 
             // The size is read once and used for every pass. For example, 256 x 360 gives a
             // 92,160-byte raw buffer and a 276,480-byte 24bpp buffer.
-            SdkHelper.Gingy_Dimension((byte)0, &width, &height);
+            SdkHelper.Gingy_Dimension((byte)SdkHelper.IMAGE_LARGE, &width, &height);
             SdkHelper.Gingy_StartCap();
             for (k = 0; k < SdkHelper.ENROLL_TIMES; ++k)
             {
@@ -711,7 +711,7 @@ namespace EvneRex
 
             // The SDK writes to the same path right after the control does, so the file left on
             // disk is the second write.
-            SdkHelper.Gingy_Save(0, P1);
+            SdkHelper.Gingy_Save((byte)SdkHelper.IMAGE_LARGE, P1);
 
             switch (FingerNo)
             {
@@ -769,7 +769,7 @@ namespace EvneRex
             }
             //Code For Stop File Overwrite End Here
             AxZKFPEngX1.SaveBitmap(P1);
-            SdkHelper.Gingy_Save(0, P1);
+            SdkHelper.Gingy_Save((byte)SdkHelper.IMAGE_LARGE, P1);
 
 
             switch (FingerNo)
