@@ -100,7 +100,7 @@ namespace EvneRex
                 // The saved date is parsed from the picker's Short-format text in the current
                 // culture, not from txtDob. Typing into txtDob by hand does not change what is
                 // stored.
-                DateTime dateTimePickerValue = Convert.ToDateTime(dateTimePicker1.Text.ToString());
+                DateTime dateTimePickerValue = Convert.ToDateTime(dateTimePicker1.Text);
                 string txtLocationValue = !string.IsNullOrEmpty(txtLocation.Text.Trim()) ? txtLocation.Text.Trim() : " ";
                 string txtDeptValue = !string.IsNullOrEmpty(txtDept.Text.Trim()) ? txtDept.Text.Trim() : " ";
                 string txtBranchValue = !string.IsNullOrEmpty(txtBranch.Text.Trim()) ? txtBranch.Text.Trim() : " ";
@@ -127,7 +127,6 @@ namespace EvneRex
                         pictureBox1Value = new byte[0];
                     }
                 }
-                string base64String = Convert.ToBase64String(pictureBox1Value);
                 //*******************Finger Image 2********************
                 System.Drawing.Image pictureBox2Image = Finger1.Image_Form2;
                 byte[] pictureBox2Value;
@@ -144,7 +143,6 @@ namespace EvneRex
                         pictureBox2Value = new byte[0];
                     }
                 }
-                string base64String2 = Convert.ToBase64String(pictureBox2Value);
 
                 //******************Finger Image 3**********************
                 System.Drawing.Image pictureBox3Image = Finger1.Image_Form3;
@@ -162,7 +160,6 @@ namespace EvneRex
                         pictureBox3Value = new byte[0];
                     }
                 }
-                string base64String3 = Convert.ToBase64String(pictureBox3Value);
 
 
                 //***************Finger Image 4*************************
@@ -181,7 +178,6 @@ namespace EvneRex
                         pictureBox4Value = new byte[0];
                     }
                 }
-                string base64String4 = Convert.ToBase64String(pictureBox4Value);
 
                 //****************Finger Image 5*************************
                 System.Drawing.Image pictureBox5Image = Finger1.Image_Form5;
@@ -199,7 +195,6 @@ namespace EvneRex
                         pictureBox5Value = new byte[0];
                     }
                 }
-                string base64String5 = Convert.ToBase64String(pictureBox5Value);
 
                 //***************Finger Image 6 *************************
                 System.Drawing.Image pictureBox6Image = Finger1.Image_Form6;
@@ -217,7 +212,6 @@ namespace EvneRex
                         pictureBox6Value = new byte[0];
                     }
                 }
-                string base64String6 = Convert.ToBase64String(pictureBox6Value);
                 //**********************Finger image 7 *************************
                 System.Drawing.Image pictureBox7Image = Finger1.Image_Form7;
                 byte[] pictureBox7Value;
@@ -234,7 +228,6 @@ namespace EvneRex
                         pictureBox7Value = new byte[0];
                     }
                 }
-                string base64String7 = Convert.ToBase64String(pictureBox7Value);
 
                 //******************Finger Image8************************
                 System.Drawing.Image pictureBox8Image = Finger1.Image_Form8;
@@ -252,7 +245,6 @@ namespace EvneRex
                         pictureBox8Value = new byte[0];
                     }
                 }
-                string base64String8 = Convert.ToBase64String(pictureBox8Value);
 
                 //*************************Finger Image9************************
                 System.Drawing.Image pictureBox9Image = Finger1.Image_Form9;
@@ -270,7 +262,6 @@ namespace EvneRex
                         pictureBox9Value = new byte[0];
                     }
                 }
-                string base64String9 = Convert.ToBase64String(pictureBox9Value);
 
                 //********************Finger Image 10**********************
                 System.Drawing.Image pictureBox10Image = Finger1.Image_Form10;
@@ -288,7 +279,6 @@ namespace EvneRex
                         pictureBox10Value = new byte[0];
                     }
                 }
-                string base64String10 = Convert.ToBase64String(pictureBox10Value);
 
                 //**********************Picture BOx********************
                 System.Drawing.Image pictureBox11Image = picPhoto.Image;
@@ -306,7 +296,6 @@ namespace EvneRex
                         pictureBox11Value = new byte[0];
                     }
                 }
-                string base64String11 = Convert.ToBase64String(pictureBox11Value);
                 // Arguments are positional: id, name, department, location, branch, birth date,
                 // father, mother, address, fingers 1 to 10, then the photo. This differs from the
                 // order of the fields on the form, so keep it matched to Insert_Person_Details.
@@ -576,7 +565,7 @@ namespace EvneRex
         {
             // The argument is already a string, so the format specifier has no effect. txtDob
             // receives the picker's Short-format text unchanged.
-            txtDob.Text = string.Format("{0:M/d/yyyy}", dateTimePicker1.Text.ToString());
+            txtDob.Text = string.Format("{0:M/d/yyyy}", dateTimePicker1.Text);
         }
         /// <summary>
         /// Person Validation
