@@ -495,11 +495,10 @@ namespace EvneRex
             {
                 return;
             }
-            Finger1 frmFinger9 = new Finger1(10, txtPersonIdValue);
-            frmFinger9.ShowDialog();
-            frmFinger9.Dispose();
+            Finger1 frmFinger10 = new Finger1(10, txtPersonIdValue);
+            frmFinger10.ShowDialog();
+            frmFinger10.Dispose();
             picFinger10.Refresh();
-            // Slot 10 pairs with Image_Form10, even though the local variable is named frmFinger9.
             picFinger10.Image = Finger1.Image_Form10;
         }
         /// <summary>
