@@ -292,12 +292,11 @@ namespace EvneRex
                 string branch = ((txtBranch.Text.Trim() == "") ? " " : txtBranch.Text.Trim());
              // The picker uses the Short format, so this conversion depends on the current culture
              // matching the one used to display it.
-             DateTime dob=Convert.ToDateTime(dateTimePicker1.Text.ToString());
+             DateTime dob=Convert.ToDateTime(dateTimePicker1.Text);
                 string father = ((txtFatherName.Text.Trim() == "") ? " " : txtFatherName.Text.Trim());
                 string mother = ((txtMotherName.Text.Trim() == "") ? " " : txtMotherName.Text.Trim());
                 string address = ((txtAddress.Text.Trim() == "") ? " " : txtAddress.Text.Trim());
 
-                DataTable data = objMain.SelectEmp(Id);
                 // An empty array is sent when a finger's box shows no image. A finger with no
                 // image therefore round-trips as zero bytes, and FillEmployee's length check skips
                 // it on the next load.
@@ -446,7 +445,7 @@ namespace EvneRex
             // This handler is also wired to the picker's ValueChanged event, so txtDob follows
             // every date change. The argument is a string, so the date format specifier has no
             // effect and the picker's Short-format text is copied as is.
-            txtDob.Text = String.Format("{0:M/d/yyyy}", dateTimePicker1.Text.ToString());
+            txtDob.Text = String.Format("{0:M/d/yyyy}", dateTimePicker1.Text);
         }
 
         private void picFinger1_Click(object sender, EventArgs e)
