@@ -76,19 +76,19 @@ namespace EvneRex
             // Convert.ToString returns an empty string for DBNull, so these strings only test
             // whether a column holds a value; the bytes themselves are read again by casting the
             // column to byte[].
-            string photo = Convert.ToString(data.Rows[0]["finger_Image1"]);
-            string photo2 = Convert.ToString(data.Rows[0]["finger_Image2"]);
-            string photo3 = Convert.ToString(data.Rows[0]["finger_Image3"]);
-            string photo4 = Convert.ToString(data.Rows[0]["finger_Image4"]);
-            string photo5 = Convert.ToString(data.Rows[0]["finger_Image5"]);
-            string photo6 = Convert.ToString(data.Rows[0]["finger_Image6"]);
-            string photo7 = Convert.ToString(data.Rows[0]["finger_Image7"]);
-            string photo8 = Convert.ToString(data.Rows[0]["finger_Image8"]);
-            string photo9 = Convert.ToString(data.Rows[0]["finger_Image9"]);
-            string photo10 = Convert.ToString(data.Rows[0]["finger_Image10"]);
-            string pictureBox = Convert.ToString(data.Rows[0]["Photo"]);
+            string finger1 = Convert.ToString(data.Rows[0]["finger_Image1"]);
+            string finger2 = Convert.ToString(data.Rows[0]["finger_Image2"]);
+            string finger3 = Convert.ToString(data.Rows[0]["finger_Image3"]);
+            string finger4 = Convert.ToString(data.Rows[0]["finger_Image4"]);
+            string finger5 = Convert.ToString(data.Rows[0]["finger_Image5"]);
+            string finger6 = Convert.ToString(data.Rows[0]["finger_Image6"]);
+            string finger7 = Convert.ToString(data.Rows[0]["finger_Image7"]);
+            string finger8 = Convert.ToString(data.Rows[0]["finger_Image8"]);
+            string finger9 = Convert.ToString(data.Rows[0]["finger_Image9"]);
+            string finger10 = Convert.ToString(data.Rows[0]["finger_Image10"]);
+            string photo = Convert.ToString(data.Rows[0]["Photo"]);
 
-            if (photo != "")
+            if (finger1 != "")
             {
                 MemoryStream stream = new MemoryStream();
                 byte[] images = (byte[])data.Rows[0]["finger_Image1"];
@@ -110,7 +110,7 @@ namespace EvneRex
 
             }
 
-            if (photo2 != "")
+            if (finger2 != "")
             {
 
 
@@ -125,7 +125,7 @@ namespace EvneRex
                 }
             }
 
-            if (photo3 != "")
+            if (finger3 != "")
             {
 
                 MemoryStream stream = new MemoryStream();
@@ -139,7 +139,7 @@ namespace EvneRex
                 }
             }
 
-            if (photo4 != "")
+            if (finger4 != "")
             {
 
 
@@ -154,7 +154,7 @@ namespace EvneRex
                 }
             }
 
-            if (photo5 != "")
+            if (finger5 != "")
             {
 
 
@@ -169,7 +169,7 @@ namespace EvneRex
                 }
             }
 
-            if (photo6 != "")
+            if (finger6 != "")
             {
 
 
@@ -188,7 +188,7 @@ namespace EvneRex
             }
 
 
-            if (photo7 != "")
+            if (finger7 != "")
             {
 
 
@@ -203,7 +203,7 @@ namespace EvneRex
                 }
             }
 
-            if (photo8 != "")
+            if (finger8 != "")
             {
 
 
@@ -218,7 +218,7 @@ namespace EvneRex
                 }
             }
 
-            if (photo9 != "")
+            if (finger9 != "")
             {
 
 
@@ -233,7 +233,7 @@ namespace EvneRex
                 }
             }
 
-            if (photo10 != "")
+            if (finger10 != "")
             {
 
 
@@ -249,7 +249,7 @@ namespace EvneRex
             }
 
             // The photo is only displayed. Unlike the fingers it is not copied into a shared slot.
-            if (pictureBox != "")
+            if (photo != "")
             {
 
 
@@ -287,7 +287,7 @@ namespace EvneRex
                 }
                 // Person name is the only required field. Other blank fields are stored as a
                 // single space, never as null or an empty string.
-                string departmen_t = ((txtDept.Text.Trim() == "") ? " " : txtDept.Text.Trim());
+                string department = ((txtDept.Text.Trim() == "") ? " " : txtDept.Text.Trim());
                 string location = ((txtLocation.Text.Trim() == "") ? " " : txtLocation.Text.Trim());
                 string branch = ((txtBranch.Text.Trim() == "") ? " " : txtBranch.Text.Trim());
              // The picker uses the Short format, so this conversion depends on the current culture
@@ -430,7 +430,7 @@ namespace EvneRex
 
                 // The argument order must match Update_Person_Details: ten finger arrays in order
                 // 1 to 10, then the photo.
-                objMain.Update_Person_Details(personId, person_name, departmen_t, location, branch, dob, father, mother, address, photo_aray1, photo_aray2, photo_aray3, photo_aray4, photo_aray5, photo_aray6, photo_aray7, photo_aray8, photo_aray9, photo_aray10, photo_aray);
+                objMain.Update_Person_Details(personId, person_name, department, location, branch, dob, father, mother, address, photo_aray1, photo_aray2, photo_aray3, photo_aray4, photo_aray5, photo_aray6, photo_aray7, photo_aray8, photo_aray9, photo_aray10, photo_aray);
                 MessageBox.Show(UserMessege.msgUpdate);
                 RefreshFingerImage();
             }
