@@ -65,8 +65,7 @@ namespace EvneRex
                 // have to match the text of the query.
                 OleDbParameter personId = new OleDbParameter("PersonId", PersonId);
                 AScmd.Parameters.Add(personId);
-                Int32 count = Convert.ToInt32(AScmd.ExecuteScalar());
-                return count;
+                return Convert.ToInt32(AScmd.ExecuteScalar());
             }
             finally
             {
