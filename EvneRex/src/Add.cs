@@ -1,4 +1,3 @@
-using DBAccessLayer;
 using System;
 using System.Drawing;
 using System.IO;
